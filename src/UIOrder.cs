@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class UIOrder : MonoBehaviour {
+	
+	public GameObject[] OffPanels;
+	public GameObject OnPanel;
+	
+	/// <summary>
+	/// Sets the starting panel state: hides OffPanels, then shows OnPanel if one is assigned.
+	/// </summary>
+	void Start () {
+		foreach (GameObject a in OffPanels) {
+			a.SetActive(false);
+		}
+		if(OnPanel)
+			OnPanel.SetActive(true);
+	}
+}
