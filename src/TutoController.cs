@@ -16,7 +16,7 @@ public class TutoController : MonoBehaviour {
 		int isFirstTime = PlayerPrefs.GetInt(GameData.PREFS_IS_FIRST_TIME, 0);
 		//dont touch
 		if (isFirstTime == 1) {
-			MadLevelManager.MadLevel.LoadLevelByName("LevelelSelect");
+			MadLevelManager.MadLevel.LoadLevelByName("LevelSelect");
 		}
 	}
 	

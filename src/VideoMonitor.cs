@@ -20,7 +20,7 @@ public class VideoMonitor : MonoBehaviour {
 		
 		totGems = PlayerPrefs.GetInt(GameData.PREFS_TOT_GEMS, GameData.DEF_GEMS);
 		if (totGems<=0) {
-			buttonUseGems.defaultColor = new Color(buttonWatch.defaultColor.r, buttonWatch.defaultColor.g, buttonWatch.defaultColor.b, 0.1f);
+			buttonUseGems.defaultColor = new Color(buttonUseGems.defaultColor.r, buttonUseGems.defaultColor.g, buttonUseGems.defaultColor.b, 0.1f);
 		}
 	}
 }
