@@ -43,7 +43,6 @@ public class RuleTests : GameTest {
 	[Fact]
 	public void UnlockAll_BuyersSeeNoInterstitial() {
 		PlayerPrefs.SetInt(GameData.PREFS_IAP_UNLOCK_ALL, 1);
-		PlayerPrefs.SetInt(GameData.PREFS_PLAYED_CNT, 9);
 		Scenes.MainMenu();
 		Run(0.25f);
 		GameLogic logic = Play("Level2");
