@@ -106,7 +106,7 @@ public class GameLogic : MonoBehaviour {
 
 			if(Everyplay.IsRecordingSupported ()) {
 				Debug.Log ("Recording Stopped");
-				Everyplay.SetMetadata("level_name", MadLevelManager.MadLevel.currentLevelName.ToString() );
+				Everyplay.SetMetadata("level_name", MadLevelManager.MadLevel.currentLevelName );
 				Everyplay.StopRecording();
 			}
 		}
