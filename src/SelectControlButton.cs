@@ -4,7 +4,7 @@ public class SelectControlButton : MonoBehaviour {
 	
 	public GameObject button;
 	public GameObject otherbutton;
-	public int controlID=1;
+	public int controlID=GameData.CTRL_STEER;
 
 	/// <summary>
 	/// Turns this button green when its controlID is the saved choice. Steering is the default.
