@@ -9,8 +9,8 @@ public class UIOrder : MonoBehaviour {
 	/// Sets the starting panel state: hides OffPanels, then shows OnPanel if one is assigned.
 	/// </summary>
 	void Start () {
-		foreach (GameObject a in OffPanels) {
-			a.SetActive(false);
+		foreach (GameObject panel in OffPanels) {
+			panel.SetActive(false);
 		}
 		if(OnPanel)
 			OnPanel.SetActive(true);
